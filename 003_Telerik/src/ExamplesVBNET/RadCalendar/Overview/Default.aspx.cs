@@ -1,0 +1,42 @@
+using System;
+using Telerik.WebControls.Base.Calendar;
+using Telerik.WebControls.Base.Calendar.Cells;
+using Telerik.WebControls.Base.Calendar.Enumerations;
+using Telerik.WebControls.Base.Calendar.Events;
+
+namespace Telerik.ExamplesVBNET.RadCalendar.Overview
+{
+	/// <summary>
+	/// Code-behind for the overview page; everything shown is configured in markup.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:Dispose objects before losing scope")]
+	public class DefaultVB : Telerik.QuickStart.XhtmlPage
+    {
+        public DefaultVB()
+        {
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+
+        #region Web Form Designer generated code
+        override protected void OnInit(EventArgs e)
+        {
+            // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+            this.InitializeComponent();
+            base.OnInit(e);
+        }
+
+        /// <summary>
+        ///		Required method for Designer support - do not modify
+        ///		the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+        }
+        #endregion
+
+		private void  Page_Load(System.Object sender, System.EventArgs e)
+		{
+			// Put user code to initialize the page here
+		}
+	}
+}
