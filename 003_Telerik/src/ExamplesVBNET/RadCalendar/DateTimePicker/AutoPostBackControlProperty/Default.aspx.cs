@@ -36,25 +36,25 @@ namespace Telerik.ExamplesVBNET.RadCalendar.DateTimePicker.AutoPostBackControlPr
 
 			if (string.CompareOrdinal(SelectedValue, "Calendar") == 0)
 			{
-				this.RadDateTimePicker1.AutoPostBackControl = AutoPostBackControl.Calendar;
+				this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.Calendar;
 			}
 			else
 			{
 				if (string.CompareOrdinal(SelectedValue, "TimeView") == 0)
 				{
-					this.RadDateTimePicker1.AutoPostBackControl = AutoPostBackControl.TimeView;
+					this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.TimeView;
 				}
 				else
 				{
 					if (string.CompareOrdinal(SelectedValue, "None") == 0)
 					{
-						this.RadDateTimePicker1.AutoPostBackControl = AutoPostBackControl.None;
+						this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.None;
 					}
 					else
 					{
 						if (string.CompareOrdinal(SelectedValue, "Both") == 0)
 						{
-							this.RadDateTimePicker1.AutoPostBackControl = AutoPostBackControl.Both;
+							this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.Both;
 						}
 					}
 				}

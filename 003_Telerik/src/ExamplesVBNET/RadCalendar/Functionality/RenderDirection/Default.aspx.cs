@@ -48,13 +48,13 @@ namespace Telerik.ExamplesVBNET.RadCalendar.Functionality.RenderDirection
             {
                 // The layout and orientation are changed as a pair so months flow in the direction
                 // that matches the grid shape.
-                this.RadCalendar1.MonthLayout = MonthLayout.Layout3x4;
-                this.RadCalendar1.Orientation = Orientation.Vertical;
+                this.RadCalendar1.MonthLayout = MonthLayout.Layout_7columns_x_6rows;
+                this.RadCalendar1.Orientation = Orientation.RenderInRows;
             }
             else if (actualDirection == "2")
             {
-                this.RadCalendar1.MonthLayout = MonthLayout.Layout4x3;
-                this.RadCalendar1.Orientation = Orientation.Horizontal;
+                this.RadCalendar1.MonthLayout = MonthLayout.Layout_7rows_x_6columns;
+                this.RadCalendar1.Orientation = Orientation.RenderInColumns;
             }
 		}
 	}

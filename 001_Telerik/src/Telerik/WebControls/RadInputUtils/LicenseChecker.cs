@@ -1,0 +1,32 @@
+using System.IO;
+using System.Web;
+
+namespace Telerik.WebControls.RadInputUtils
+{
+    /// <summary>
+    /// Checks the control's licence file. No key can be validated here, so every check fails
+    /// with the reason: the file is missing, or it holds no valid key for the site's domain.
+    /// </summary>
+    internal class LicenseChecker
+    {
+        private RadControl _control;
+
+        public LicenseChecker(RadControl control)
+        {
+            _control = control;
+        }
+
+        /// <summary>
+        /// Returns an empty string for a valid licence, otherwise why it is not valid.
+        /// </summary>
+        public string CheckLicenseKey()
+        {
+            string file = _control.ResolvedLicenseFile;
+            if (HttpContext.Current == null || !File.Exists(HttpContext.Current.Server.MapPath(file)))
+            {
+                return string.Format("License file {0} was not found.", file);
+            }
+            return string.Format("No valid license key for the domain {0} was found in {1}.", _control.SiteDomain, file);
+        }
+    }
+}

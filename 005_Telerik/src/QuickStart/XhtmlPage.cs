@@ -1,0 +1,9 @@
+namespace Telerik.QuickStart
+{
+    /// <summary>
+    /// Base class of the example pages.
+    /// </summary>
+    public class XhtmlPage : System.Web.UI.Page
+    {
+    }
+}

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds everything, starts the site on its own port for the page tests, runs every test under
+# Xvfb (the design-time tests open WinForms windows), then stops the site.
+set -u
+root=$(cd "$(dirname "$0")" && pwd)
+port=${TEST_PORT:-8091}
+"$root/site.sh" start "$port" || exit 1
+trap '"$root/site.sh" stop "$port"' EXIT
+SITE_URL="http://127.0.0.1:$port/" MONO_IOMAP=all xvfb-run -a dotnet test "$root/tests/Tests.csproj" "$@"

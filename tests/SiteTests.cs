@@ -1,0 +1,21 @@
+using Telerik.WebControls.RadInputUtils;
+using Xunit;
+
+namespace RadControls.Tests
+{
+    public class SiteTests
+    {
+        [Fact]
+        public void VersionPlaceholdersFillFromTheAssemblyVersion()
+        {
+            Assert.Equal("2_1_5 2.1.5.0", RadControl.Version.ToString("$M_$n_$b ") + RadControl.Version);
+        }
+
+        [Fact]
+        public void ExamplesStartPageOpens()
+        {
+            Browser browser = new Browser().Open("003_Telerik/src/Default.aspx");
+            Assert.NotNull(browser.Document.DocumentNode.SelectSingleNode("//form"));
+        }
+    }
+}
