@@ -218,6 +218,17 @@ namespace Telerik.WebControls
         #endregion
 
         /// <summary>
+        /// Set by a date picker whose popup holds this calendar: a format of a script with the
+        /// picked day's year, month and day as {0}, {1}, {2}. When set, a day that can be picked
+        /// runs that script in the browser instead of posting back.
+        /// </summary>
+        internal string ClientDayClickFormat
+        {
+            get { return (string)ViewState["ClientDayClickFormat"]; }
+            set { ViewState["ClientDayClickFormat"] = value; }
+        }
+
+        /// <summary>
         /// A MonthView when one month shows; else a view whose ChildViews are the months.
         /// </summary>
         [Browsable(false)]
