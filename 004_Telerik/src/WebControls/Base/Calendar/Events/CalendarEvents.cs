@@ -64,22 +64,4 @@ namespace Telerik.WebControls.Base.Calendar.Events
     }
 
     public delegate void DayRenderEventHandler(object sender, DayRenderEventArgs e);
-
-    public class TimePickerEventArgs : EventArgs
-    {
-        private DataListItem _item;
-
-        public TimePickerEventArgs(DataListItem item)
-        {
-            _item = item;
-        }
-
-        /// <summary>
-        /// The time view's item, with its ItemIndex and ItemType.
-        /// </summary>
-        public DataListItem Item
-        {
-            get { return _item; }
-        }
-    }
 }
