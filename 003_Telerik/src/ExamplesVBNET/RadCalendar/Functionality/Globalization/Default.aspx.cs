@@ -80,9 +80,9 @@ namespace Telerik.ExamplesVBNET.RadCalendar.Functionality.Globalization
                 for (int i = 0; i < CultureInfo.GetCultures(CultureTypes.SpecificCultures).Length; i++)
                 {
                     cultureInfo = CultureInfo.GetCultures(CultureTypes.SpecificCultures)[i];
-                    // SortedList keeps entries ordered by English name; Add throws if two cultures
-                    // share that name.
-                    cultures.Add(cultureInfo.EnglishName, cultureInfo.Name);
+                    // SortedList keeps entries ordered by English name; of two cultures that share that
+                    // name, the last is kept.
+                    cultures[cultureInfo.EnglishName] = cultureInfo.Name;
                 }
 
                 foreach(object key in cultures.Keys)

@@ -26,13 +26,13 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.Globalization
 
 			if (!Page.IsPostBack)
 			{ 
-				// SortedList orders the cultures by English name, and its keys must be unique.
+				// SortedList orders the cultures by English name; a name that two cultures share keeps the last.
 				SortedList sl=new SortedList();
 
 				for (int i=0;i<CultureInfo.GetCultures(CultureTypes.SpecificCultures).Length;i++)
 				{
 					CultureInfo ci=CultureInfo.GetCultures(CultureTypes.SpecificCultures)[i];
-					sl.Add(ci.EnglishName,ci.Name);
+					sl[ci.EnglishName]=ci.Name;
 				}
 			
 			

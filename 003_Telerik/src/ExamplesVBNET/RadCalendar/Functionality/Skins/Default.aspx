@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.ExamplesVBNET.RadCalendar.Functionality.Skins.DefaultVB" %>
+<html>
+<head runat="server"><title>Skins</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:RadioButtonList ID="RadioButtonList1" runat="server" AutoPostBack="true" DataTextField="Name" DataValueField="Name" />
+<radcln:RadCalendar ID="RadCalendar1" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.CalendarExamplesCSharp.Calendar.Examples.Functionality.SpecialDays.DefaultCS" %>
+<html>
+<head runat="server"><title>Special days</title></head>
+<body>
+<form id="form1" runat="server">
+<radcln:RadCalendar ID="RadCalendar1" runat="server" />
+</form>
+</body>
+</html>
