@@ -9,6 +9,8 @@ run="$root/.run/$port"
 case "$1" in
 start)
   dotnet build "$root/RadControls.csproj" -nologo -v q
+  # The servers outlive this script: they must not keep any file it was handed open (a lock).
+  exec 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&-
   mkdir -p "$run"
   chmod 755 "$run"
   MONO_IOMAP=all nohup mod-mono-server4 --applications "/:$root" --address 127.0.0.1 --port $((port + 1000)) --nonstop >"$run/mono.log" 2>&1 &

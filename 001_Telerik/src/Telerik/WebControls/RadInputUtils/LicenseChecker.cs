@@ -17,16 +17,17 @@ namespace Telerik.WebControls.RadInputUtils
         }
 
         /// <summary>
-        /// Returns an empty string for a valid licence, otherwise why it is not valid.
+        /// Returns an empty string for a valid licence, otherwise why it is not valid, as HTML
+        /// text (the control renders it in place of itself).
         /// </summary>
         public string CheckLicenseKey()
         {
             string file = _control.ResolvedLicenseFile;
             if (HttpContext.Current == null || !File.Exists(HttpContext.Current.Server.MapPath(file)))
             {
-                return string.Format("License file {0} was not found.", file);
+                return string.Format("License file {0} was not found.", HttpUtility.HtmlEncode(file));
             }
-            return string.Format("No valid license key for the domain {0} was found in {1}.", _control.SiteDomain, file);
+            return string.Format("No valid license key for the domain {0} was found in {1}.", HttpUtility.HtmlEncode(_control.SiteDomain), HttpUtility.HtmlEncode(file));
         }
     }
 }
