@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace Telerik.WebControls
 {
     /// <summary>
@@ -5,5 +7,14 @@ namespace Telerik.WebControls
     /// </summary>
     public class RadTimePicker : RadDateTimePicker
     {
+        internal override string InputDateFormat
+        {
+            get { return CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern; }
+        }
+
+        internal override bool HasCalendar
+        {
+            get { return false; }
+        }
     }
 }

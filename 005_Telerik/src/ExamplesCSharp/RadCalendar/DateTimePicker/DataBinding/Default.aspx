@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.ExamplesCSharp.RadCalendar.DateTimePicker.DataBinding.DefaultCS" %>
+<html>
+<head runat="server"><title>Date-time picker data binding</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:Repeater ID="Repeater1" runat="server">
+<ItemTemplate>
+<radcln:RadDateTimePicker ID="RadDateTimePicker1" runat="server" DbSelectedDate='<%# DataBinder.Eval(Container.DataItem, "Dates") %>' /><br />
+</ItemTemplate>
+</asp:Repeater>
+</form>
+</body>
+</html>
