@@ -4,6 +4,7 @@
 set -u
 root=$(cd "$(dirname "$0")" && pwd)
 port=${TEST_PORT:-8091}
+dotnet build "$root/tests/Tests.csproj" -nologo -v q || exit 1
 "$root/site.sh" start "$port" || exit 1
 trap '"$root/site.sh" stop "$port"' EXIT
-SITE_URL="http://127.0.0.1:$port/" MONO_IOMAP=all xvfb-run -a dotnet test "$root/tests/Tests.csproj" "$@"
+SITE_URL="http://127.0.0.1:$port/" MONO_IOMAP=all xvfb-run -a dotnet test "$root/tests/Tests.csproj" --no-build "$@"
