@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.ExamplesVBNET.RadCalendar.Programming.DayRenderEvent.DefaultVB" %>
+<%@ Page Language="C#" AutoEventWireup="false" ValidateRequest="false" Inherits="Telerik.ExamplesVBNET.RadCalendar.Programming.DayRenderEvent.DefaultVB" %>
 <html>
 <head runat="server"><title>DayRender event</title></head>
 <body>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.ExamplesCSharp.RadCalendar.Programming.DayRenderEvent.DefaultCS" %>
+<%@ Page Language="C#" AutoEventWireup="false" ValidateRequest="false" Inherits="Telerik.ExamplesCSharp.RadCalendar.Programming.DayRenderEvent.DefaultCS" %>
 <html>
 <head runat="server"><title>DayRender event</title></head>
 <body>
