@@ -167,6 +167,14 @@ namespace RadControls.Tests
             Assert.DoesNotContain("&#39;fast&#39;", browser.Html);
         }
 
+        [Fact]
+        public void WeekAcrossTheNewYearIsNumberedAsTheNewYearsFirst()
+        {
+            Browser browser = new Browser().Open(CS + "Functionality/FastNavigation/Default.aspx")
+                .PostBack(Cal, "fast").PostBack(Cal, "fastok", Cal + "$month", "1", Cal + "$year", "2027");
+            Assert.Equal(new[] { "1", "2" }, Texts(browser, "rcRowHeader").Take(2).ToArray());
+        }
+
         [Theory]
         [InlineData(CS + "Functionality/Globalization/Default.aspx")]
         [InlineData(VB + "Functionality/Globalization/Default.aspx")]

@@ -812,8 +812,9 @@ namespace Telerik.WebControls
         }
 
         /// <summary>
-        /// A header cell: the index-th week (its week number; selects the week) or, with
-        /// weekDays, the index-th week-day (its shortest name; selects that week-day).
+        /// A header cell: the index-th week (its week number, taken from its last day so that a
+        /// week across the new year is numbered as the culture's rule has it; selects the week)
+        /// or, with weekDays, the index-th week-day (its shortest name; selects that week-day).
         /// </summary>
         private CalendarCell HeaderCell(bool weekDays, int index, DateTime start, CultureInfo culture, bool selector, SelectorType type, string cssClass)
         {
@@ -825,7 +826,7 @@ namespace Telerik.WebControls
                 return selector ? SelectorCell(cssClass, name, "col:" + (int)day, type) : TextCell(cssClass, name);
             }
             DateTime weekStart = start.AddDays(index * 7);
-            string number = culture.Calendar.GetWeekOfYear(weekStart, format.CalendarWeekRule, format.FirstDayOfWeek).ToString(CultureInfo.InvariantCulture);
+            string number = culture.Calendar.GetWeekOfYear(weekStart.AddDays(6), format.CalendarWeekRule, format.FirstDayOfWeek).ToString(CultureInfo.InvariantCulture);
             return selector ? SelectorCell(cssClass, number, "row:" + FormatDate(weekStart), type) : TextCell(cssClass, number);
         }
 
