@@ -326,19 +326,20 @@ namespace Telerik.WebControls
 
         /// <summary>
         /// CultureInfo, counting in the Gregorian calendar when the culture has it as an option
-        /// (the months shown are Gregorian months).
+        /// (the months shown are Gregorian months); a copy, so the thread's culture stays as it is.
         /// </summary>
         private CultureInfo DisplayCulture
         {
             get
             {
                 CultureInfo culture = CultureInfo;
-                if (!(culture.Calendar is GregorianCalendar) && !culture.IsReadOnly)
+                if (!(culture.Calendar is GregorianCalendar))
                 {
                     foreach (System.Globalization.Calendar calendar in culture.OptionalCalendars)
                     {
                         if (calendar is GregorianCalendar)
                         {
+                            culture = (CultureInfo)culture.Clone();
                             culture.DateTimeFormat.Calendar = calendar;
                             break;
                         }
@@ -363,6 +364,11 @@ namespace Telerik.WebControls
             return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
+        private static DateTime ParseDate(string text)
+        {
+            return DateTime.ParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
         public void RaisePostBackEvent(string eventArgument)
         {
             if (Page != null)
@@ -374,14 +380,14 @@ namespace Telerik.WebControls
             switch (parts[0])
             {
                 case "d":
-                    SelectDay(DateTime.ParseExact(value, "yyyy-MM-dd", CultureInfo.InvariantCulture));
+                    SelectDay(ParseDate(value));
                     break;
                 case "nav":
                     int months = MultiViewRows * MultiViewColumns;
                     MoveTo(FocusedDate.AddMonths(value == "prev" ? -months : months));
                     break;
                 case "row":
-                    DateTime weekStart = DateTime.ParseExact(value, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                    DateTime weekStart = ParseDate(value);
                     ArrayList week = new ArrayList();
                     for (int i = 0; i < 7; i++)
                     {
@@ -762,11 +768,7 @@ namespace Telerik.WebControls
             bool transposed = MonthLayout == MonthLayout.Layout_7rows_x_6columns;
             int rows = transposed ? 7 : 6;
             int columns = transposed ? 6 : 7;
-            ArrayList selected = new ArrayList();
-            foreach (DateTime date in SelectedDates)
-            {
-                selected.Add(date);
-            }
+            DateTimeCollection selected = SelectedDates;
 
             Table table = new Table();
             table.CssClass = "rcMonth";
@@ -853,7 +855,7 @@ namespace Telerik.WebControls
         /// A day cell, raising DayRender; unless the handler gave it content, a day that can be
         /// picked is a link (a postback, or the picker's script with ClientDayClickFormat).
         /// </summary>
-        private CalendarCell DayCell(DateTime date, MonthView month, ArrayList selected)
+        private CalendarCell DayCell(DateTime date, MonthView month, DateTimeCollection selected)
         {
             bool enabled = date >= RangeMinDate.Date;
             string cssClass = "rcDay";

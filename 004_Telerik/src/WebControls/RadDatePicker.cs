@@ -215,7 +215,7 @@ namespace Telerik.WebControls
             ((IPostBackDataHandler)_dateInput).LoadPostData(_dateInput.UniqueID, postCollection);
             DateTime? newDate = _dateInput.SelectedDate;
             DateTime? oldDate = SelectedDate;
-            if (FormatDate(newDate) == FormatDate(oldDate))
+            if (_dateInput.FormatDate(newDate) == _dateInput.FormatDate(oldDate))
             {
                 return false;
             }
@@ -235,11 +235,6 @@ namespace Telerik.WebControls
             {
                 SelectedDateChanged(this, e);
             }
-        }
-
-        private string FormatDate(DateTime? date)
-        {
-            return date.HasValue ? date.Value.ToString(_dateInput.DateFormat, CultureInfo.CurrentCulture) : string.Empty;
         }
 
         #endregion

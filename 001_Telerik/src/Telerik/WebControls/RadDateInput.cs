@@ -129,8 +129,16 @@ namespace Telerik.WebControls
             }
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, this.UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, SelectedDate.HasValue ? SelectedDate.Value.ToString(DateFormat, CultureInfo.CurrentCulture) : string.Empty);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, FormatDate(SelectedDate));
             base.AddAttributesToRender(writer);
+        }
+
+        /// <summary>
+        /// A date as the box shows it: in DateFormat, or empty with none.
+        /// </summary>
+        internal string FormatDate(DateTime? date)
+        {
+            return date.HasValue ? date.Value.ToString(DateFormat, CultureInfo.CurrentCulture) : string.Empty;
         }
 
         /// <summary>
