@@ -26,6 +26,8 @@ LoadModule mpm_prefork_module /usr/lib/apache2/modules/mod_mpm_prefork.so
 LoadModule authz_core_module /usr/lib/apache2/modules/mod_authz_core.so
 LoadModule mono_module /usr/lib/apache2/modules/mod_mono.so
 ServerName localhost
+# Mono sends text/html without a charset; its pages are UTF-8.
+AddDefaultCharset UTF-8
 MonoRunXSP default False
 MonoListenAddress default 127.0.0.1
 MonoListenPort default $((port + 1000))
