@@ -163,6 +163,27 @@ namespace RadControls.Tests
             Assert.Contains("RadDatePicker.prototype.Clear", new Browser().Open("RadControls/Calendar/Scripts/RadDatePicker.js").Html);
         }
 
+        /// <summary>
+        /// A date that changes opens the popup on its month; the popup's own navigation moves from
+        /// the month shown, with a new date in the same postback and where the page binds its
+        /// pickers anew on every request.
+        /// </summary>
+        [Fact]
+        public void PopupNavigatesFromTheMonthShown()
+        {
+            Func<Browser, string, string> title = (page, id) => page.Find(id + "_calendar").SelectSingleNode(".//td[contains(@class,'rcTitle')]").InnerText.Trim();
+            Browser browser = new Browser().Open(CS + "Functionality/ClientAPI/Default.aspx");
+            browser.Post("RadDatePicker1$dateInput", Text(browser, "RadDatePicker1_dateInput", new DateTime(2027, 3, 15)));
+            Assert.Equal("March 2027", title(browser, "RadDatePicker1"));
+            browser.PostBack("RadDatePicker1$calendar", "nav:prev", "RadDatePicker1$dateInput", Text(browser, "RadDatePicker1_dateInput", new DateTime(2030, 7, 1)));
+            Assert.Equal("February 2027", title(browser, "RadDatePicker1"));
+
+            browser = new Browser().Open(CS + "DateTimePicker/DataBinding/Default.aspx");
+            browser.PostBack("Repeater1$ctl01$RadDateTimePicker1$calendar", "nav:next");
+            browser.PostBack("Repeater1$ctl01$RadDateTimePicker1$calendar", "nav:next");
+            Assert.Equal("June 2001", title(browser, "Repeater1_ctl01_RadDateTimePicker1"));
+        }
+
         [Theory]
         [InlineData(CS)]
         [InlineData(VB)]

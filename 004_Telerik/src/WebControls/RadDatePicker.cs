@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using Telerik.WebControls.Base.Calendar.Events;
 
 namespace Telerik.WebControls
 {
@@ -27,6 +28,12 @@ namespace Telerik.WebControls
         /// </summary>
         internal const string OpenPopupField = "RadDatePickerOpenPopup";
 
+        /// <summary>
+        /// The hidden field, after the picker's UniqueID, holding the own calendar's month shown
+        /// and the date it was put on ("yyyy-MM-dd yyyy-MM-dd", the second empty with none).
+        /// </summary>
+        internal const string PopupStateField = "$popup";
+
         internal const string ScriptPath = "~/RadControls/Calendar/Scripts/RadDatePicker.js";
 
         private RadCalendar _sharedCalendar;
@@ -34,6 +41,7 @@ namespace Telerik.WebControls
         private RadCalendar _calendar;
         private DateTime? _oldDate;
         private bool _dateSet;
+        private bool _viewMoved;
 
         /// <summary>
         /// Raised once the picker's children exist.
@@ -157,6 +165,19 @@ namespace Telerik.WebControls
             HtmlGenericControl popup = CreatePopup("calendarPopup");
             _calendar = new RadCalendar();
             _calendar.ID = "calendar";
+            _calendar.DefaultViewChanged += CalendarViewChanged;
+            // A page that binds its pickers anew on every request drops the calendar's state:
+            // it comes back from the form, so the popup navigates from the month it showed.
+            string state = Page != null ? Page.Request.Form[UniqueID + PopupStateField] : null;
+            if (state != null)
+            {
+                string[] dates = state.Split(' ');
+                _calendar.FocusedDate = DateTime.ParseExact(dates[0], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                if (dates[1].Length > 0)
+                {
+                    _calendar.SelectedDate = DateTime.ParseExact(dates[1], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                }
+            }
             popup.Controls.Add(_calendar);
             Controls.Add(popup);
         }
@@ -187,6 +208,14 @@ namespace Telerik.WebControls
             popup.Style["z-index"] = "1000";
             popup.Style["background-color"] = "white";
             return popup;
+        }
+
+        /// <summary>
+        /// The popup's own navigation moved its view in this request.
+        /// </summary>
+        private void CalendarViewChanged(object sender, DefaultViewChangedEventArgs e)
+        {
+            _viewMoved = true;
         }
 
         protected virtual void OnChildrenCreated(EventArgs e)
@@ -251,7 +280,11 @@ namespace Telerik.WebControls
                 _calendar.Visible = _sharedCalendar == null;
                 if (_dateSet && SelectedDate.HasValue)
                 {
-                    _calendar.FocusedDate = SelectedDate.Value.Date;
+                    // The popup opens on a new date's month, unless its navigation moved it.
+                    if (!_viewMoved && SelectedDate.Value.Date != _calendar.SelectedDate)
+                    {
+                        _calendar.FocusedDate = SelectedDate.Value.Date;
+                    }
                     _calendar.SelectedDate = SelectedDate.Value.Date;
                 }
                 else if (_dateSet)
@@ -266,6 +299,11 @@ namespace Telerik.WebControls
                 Page.ClientScript.RegisterClientScriptInclude(typeof(RadDatePicker), "RadDatePicker", ResolveUrl(ScriptPath));
                 string open = Page.Request.Form[OpenPopupField];
                 Page.ClientScript.RegisterHiddenField(OpenPopupField, open == null ? string.Empty : open);
+                if (_calendar != null)
+                {
+                    Page.ClientScript.RegisterHiddenField(UniqueID + PopupStateField, _calendar.FocusedDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
+                        + " " + (_calendar.SelectedDates.Count > 0 ? _calendar.SelectedDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty));
+                }
                 // Postbacks of a picked day or time go through ASP.NET's __doPostBack.
                 Page.ClientScript.GetPostBackEventReference(this, string.Empty);
                 Page.ClientScript.RegisterStartupScript(typeof(RadDatePicker), ClientID, ClientObjectScript(), true);

@@ -112,13 +112,14 @@ RadDatePicker.prototype.Hide = function()
     RadDatePicker.OpenField().value = "";
 };
 
-/** The day picked in the calendar, keeping the time of the date held. */
+/** The day picked in the calendar, keeping the time of the date in the box (else held). */
 RadDatePicker.prototype.PickDay = function(year, month, day)
 {
     var date = new Date(year, month - 1, day);
-    if (this.Date != null)
+    var held = this.GetTypedDate() || this.Date;
+    if (held != null)
     {
-        date.setHours(this.Date.getHours(), this.Date.getMinutes());
+        date.setHours(held.getHours(), held.getMinutes());
     }
     this.SetDate(date);
     this.Hide();
@@ -128,10 +129,11 @@ RadDatePicker.prototype.PickDay = function(year, month, day)
     }
 };
 
-/** The time picked in the time view, on the date held (today with none). */
+/** The time picked in the time view, on the date in the box (else held, else today). */
 RadDatePicker.prototype.PickTime = function(hour, minute)
 {
-    var date = this.Date != null ? new Date(this.Date.getTime()) : new Date();
+    var held = this.GetTypedDate() || this.Date;
+    var date = held != null ? new Date(held.getTime()) : new Date();
     date.setHours(hour, minute, 0, 0);
     this.SetDate(date);
     this.Hide();
@@ -139,6 +141,40 @@ RadDatePicker.prototype.PickTime = function(hour, minute)
     {
         __doPostBack(this.UniqueId, "");
     }
+};
+
+/**
+ * The date the box's text reads as in the box's format, or null. Its numbers go to the
+ * format's numeric parts in order (parts it lacks take today's date, as on the server); the
+ * month, tried from the one read, and the half of the day are the first that format back to
+ * the same text, which also takes month and day names.
+ */
+RadDatePicker.prototype.GetTypedDate = function()
+{
+    var input = window[this.InputId];
+    var text = document.getElementById(this.InputId).value;
+    var parts = input.DateFormat.replace(/'[^']*'|"[^"]*"|\\./g, "").match(/([yMdhHtms])\1*/g) || [];
+    var numbers = text.match(/\d+/g) || [];
+    var today = new Date();
+    var read = { y: today.getFullYear(), M: today.getMonth() + 1, d: today.getDate(), h: 0, H: 0, m: 0, s: 0 };
+    var n = 0;
+    for (var i = 0; i < parts.length; i++)
+    {
+        var c = parts[i].charAt(0);
+        if (c == "t" || ((c == "M" || c == "d") && parts[i].length > 2)) continue;
+        if (n == numbers.length) return null;
+        read[c] = parseInt(numbers[n++], 10);
+        if (c == "y" && parts[i].length < 3) read.y += read.y < 30 ? 2000 : 1900;
+    }
+    for (var k = 0; k < 12; k++)
+    {
+        for (var half = 0; half <= 12; half += 12)
+        {
+            var date = new Date(read.y, (read.M - 1 + k) % 12, read.d, read.H + read.h % 12 + half, read.m, read.s);
+            if (input.FormatDate(date) == text) return date;
+        }
+    }
+    return null;
 };
 
 RadDatePicker.prototype.SetDate = function(date)
