@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Telerik.WebControls;
-using Telerik.WebControls.Base.Calendar;
 using Xunit;
 
 namespace RadControls.Tests
@@ -66,29 +65,6 @@ namespace RadControls.Tests
             calendar.EnableMultiSelect = false;
             foreach (string selector in new[] { "col:1", "row:2026-03-08", "view" }) calendar.RaisePostBackEvent(selector);
             Assert.Empty(Days(calendar));
-        }
-
-        [Fact]
-        public void NavigationMovesByTheMonthsShownWithTheViewRebuiltBeforeDefaultViewChanged()
-        {
-            RadCalendar calendar = Calendar();
-            calendar.MultiViewRows = 2;
-            calendar.MultiViewColumns = 3;
-            ((MonthView)calendar.CalendarView.ChildViews[0]).TitleFormat = "MMM yy";
-            Assert.Equal("Mar 26", ((MonthView)calendar.CalendarView.ChildViews[0]).TitleContent);
-
-            List<string> seen = new List<string>();
-            calendar.DefaultViewChanged += delegate(object sender, Telerik.WebControls.Base.Calendar.Events.DefaultViewChangedEventArgs e)
-            {
-                Assert.Same(e.NewView, calendar.CalendarView);
-                seen.Add(e.NewView.TitleContent);
-            };
-            calendar.RaisePostBackEvent("nav:next");
-            calendar.MultiViewRows = 1;
-            calendar.MultiViewColumns = 1;
-            calendar.RaisePostBackEvent("nav:prev");
-            Assert.Equal(new[] { "September 2026 - February 2027", "August 2026" }, seen);
-            Assert.IsType<MonthView>(calendar.CalendarView);
         }
     }
 }

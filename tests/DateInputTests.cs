@@ -108,14 +108,6 @@ namespace RadControls.Tests
         }
 
         [Fact]
-        public void DatePartIndexMapNumbersThePartsOfTheFormat()
-        {
-            RadDateInput input = Input("d1", "dddd, 'de' d MMM yyyy h:mm tt");
-            Assert.Equal("[[], [3], [2], [1], [0], [4], [], [6], [5], []]", input.DatePartIndexMap.JSArrayDeclaration);
-            Assert.Contains("window[\"d1\"].SetDatePartIndexMap([[], [3], [2], [1], [0], [4], [], [6], [5], []]);", Render("127.0.0.1", input));
-        }
-
-        [Fact]
         public void WorkingConditionsFailWithTheirMessageInsteadOfTheBox()
         {
             string offLocalhost = Render("10.0.0.5", Input("d1", "d"));

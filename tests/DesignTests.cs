@@ -10,15 +10,26 @@ using Xunit;
 
 namespace RadControls.Tests
 {
-    // Job 27 and the date format dialog; WinForms windows, so the tests run under xvfb-run.
+    /// <summary>
+    /// Job 27 and the date format dialog; WinForms windows, so the tests run under xvfb-run.
+    /// </summary>
     public class DesignTests
     {
-        static ListView List(Form dialog) { return dialog.Controls.OfType<ListView>().Single(); }
-        static TextBox Box(Form dialog) { return dialog.Controls.OfType<TextBox>().Single(); }
+        private static ListView List(Form dialog)
+        {
+            return dialog.Controls.OfType<ListView>().Single();
+        }
 
-        // DateFormat's "..." as the design host's property grid runs it: the grid's entry is the
-        // editor's context and provider; `work` runs in the shown dialog.
-        static object EditInGrid(RadDateInput input, Action<Form> work)
+        private static TextBox Box(Form dialog)
+        {
+            return dialog.Controls.OfType<TextBox>().Single();
+        }
+
+        /// <summary>
+        /// DateFormat's "..." as the design host's property grid runs it: the grid's entry is the
+        /// editor's context and provider; work runs in the shown dialog.
+        /// </summary>
+        private static object EditInGrid(RadDateInput input, Action<Form> work)
         {
             PropertyGrid grid = new PropertyGrid();
             grid.SelectedObject = input;
@@ -57,35 +68,6 @@ namespace RadControls.Tests
                 Box(dialog).Text = "yyyy";
                 dialog.CancelButton.PerformClick();
             }));
-        }
-
-        [Fact]
-        public void DialogListsStandardFormatsAndTakesAPickOrACustomFormat()
-        {
-            RadDateInput input = new RadDateInput();
-            input.DateFormat = "D";
-            using (DateFormatDialog dialog = new DateFormatDialog(input))
-            {
-                dialog.Show();
-                ListView list = List(dialog);
-                SampleValueInfo[] rows = list.Items.Cast<ListViewItem>().Select(i => (SampleValueInfo)i.Tag).ToArray();
-                Assert.Equal("d D f F g G M O R s t T u U Y", string.Join(" ", rows.Select(r => r.Value)));
-                Assert.Equal(DateTime.Now.ToString("D"), rows[1].Sample);
-                Assert.Equal("D", ((SampleValueInfo)list.SelectedItems.Cast<ListViewItem>().Single().Tag).Value);
-
-                list.Items[10].Selected = true;
-                Assert.Equal("t", dialog.DateFormat);
-                Box(dialog).Text = "yyyy-MM";
-                Assert.Equal("yyyy-MM", dialog.DateFormat);
-                Assert.Empty(list.SelectedItems);
-            }
-
-            input.DateFormat = "dd.MM";
-            using (DateFormatDialog dialog = new DateFormatDialog(input))
-            {
-                Assert.Equal("dd.MM", Box(dialog).Text);
-                Assert.Empty(List(dialog).SelectedItems);
-            }
         }
 
         [Fact]

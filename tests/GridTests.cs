@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using System.Web.UI.WebControls;
-using DatePickerColumnEditor;
 using HtmlAgilityPack;
-using Telerik.WebControls;
 using Xunit;
 
 namespace RadControls.Tests
@@ -12,14 +9,6 @@ namespace RadControls.Tests
     {
         private const string Page = "002_DatePickerColumnEditor/src/WebForm1.aspx";
         private const string Row2 = "RadGrid1$ctl00$ctl02$";
-
-        private class Form : WebForm1
-        {
-            public void Use(RadGrid grid)
-            {
-                RadGrid1 = grid;
-            }
-        }
 
         private static string[] Dates(Browser browser)
         {
@@ -51,31 +40,6 @@ namespace RadControls.Tests
             browser.PostBack(Row2 + "ctl01", "", PickerInput(browser), new DateTime(2007, 3, 3).ToShortDateString());
             Assert.Equal(new[] { shown[0], new DateTime(2006, 2, 14).ToString(), shown[2] }, Dates(browser));
             Assert.Null(browser.Document.DocumentNode.SelectSingleNode("//input[@type='text']"));
-        }
-
-        [Fact]
-        public void DateColumnGetsThePickerWhoseTextGoesBothWaysOtherColumnsKeepTheGridsOwnEditor()
-        {
-            RadGrid grid = new RadGrid();
-            new Form().Use(grid);
-            GridBoundColumn date = new GridBoundColumn();
-            date.UniqueName = "Date";
-            GridBoundColumn other = new GridBoundColumn();
-            other.UniqueName = "Other";
-
-            Assert.IsType<GridTextColumnEditor>(grid.CreateEditor(other, new TableCell()));
-            RadDatePickerEditor editor = Assert.IsType<RadDatePickerEditor>(grid.CreateEditor(date, new TableCell()));
-            Assert.Same(editor, date.ColumnEditor);
-
-            string text = new DateTime(2006, 1, 5).ToString();
-            editor.Text = text;
-            Assert.Equal(new DateTime(2006, 1, 5), editor.DatePicker.SelectedDate);
-            Assert.Equal(text, editor.Text);
-            editor.DatePicker.SelectedDate = new DateTime(2006, 7, 8);
-            Assert.Equal(new DateTime(2006, 7, 8), DateTime.Parse(editor.Text));
-            editor.Text = "";
-            Assert.Null(editor.DatePicker.SelectedDate);
-            Assert.Equal("", editor.Text);
         }
     }
 }

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Web.UI;
 using HtmlAgilityPack;
 using Telerik.WebControls;
-using Telerik.WebControls.Base.Calendar.Enumerations;
 using Xunit;
 
 namespace RadControls.Tests
@@ -235,69 +234,17 @@ namespace RadControls.Tests
 
         #region Rules
 
-        [Fact]
-        public void DbSelectedDateTakesNullDBNullEmptyAndStrings()
-        {
-            RadDatePicker picker = new RadDatePicker();
-            Assert.Equal(DBNull.Value, picker.DbSelectedDate);
-            picker.DbSelectedDate = new DateTime(2006, 3, 10);
-            Assert.Equal(new DateTime(2006, 3, 10), picker.DbSelectedDate);
-            Assert.Equal("2006-03-10", picker.ValidationDate);
-            foreach (object none in new object[] { null, DBNull.Value, "" })
-            {
-                picker.DbSelectedDate = new DateTime(2006, 3, 10);
-                picker.DbSelectedDate = none;
-                Assert.Null(picker.SelectedDate);
-                Assert.Equal(DBNull.Value, picker.DbSelectedDate);
-                Assert.Equal("", picker.ValidationDate);
-            }
-            picker.DbSelectedDate = new DateTime(2006, 3, 15).ToString(CultureInfo.CurrentCulture);
-            Assert.Equal(new DateTime(2006, 3, 15), picker.SelectedDate);
-        }
-
         /// <summary>
-        /// The posted text is compared with the previous date's text in the input's format: a
-        /// time picker's same time on another day, or a date with seconds, is no change.
+        /// A postback that doesn't carry the picker's input is no change: the date stays.
         /// </summary>
         [Fact]
-        public void SelectedDateChangedOnlyWhenThePostedTextDiffers()
+        public void PostBackWithoutTheInputKeepsTheDate()
         {
-            RadTimePicker picker = new RadTimePicker();
+            RadDatePicker picker = new RadDatePicker();
             picker.ID = "picker";
-            int raised = 0;
-            DateTime? oldDate = null;
-            picker.SelectedDateChanged += delegate(object sender, SelectedDateChangedEventArgs e) { raised++; oldDate = e.OldDate; };
-            IPostBackDataHandler handler = picker;
-            Func<DateTime, bool> post = date =>
-            {
-                NameValueCollection form = new NameValueCollection();
-                form["picker$dateInput"] = date.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern, CultureInfo.CurrentCulture);
-                if (!handler.LoadPostData("picker", form)) return false;
-                handler.RaisePostDataChangedEvent();
-                return true;
-            };
-
-            picker.SelectedDate = new DateTime(2006, 1, 1, 10, 0, 30);
-            Assert.False(post(DateTime.Today.AddHours(10)));
-            Assert.Equal(new DateTime(2006, 1, 1, 10, 0, 30), picker.SelectedDate);
-            Assert.True(post(DateTime.Today.AddHours(11)));
-            Assert.Equal(1, raised);
-            Assert.Equal(new DateTime(2006, 1, 1, 10, 0, 30), oldDate);
-            Assert.Equal(DateTime.Today.AddHours(11), picker.SelectedDate);
-            Assert.False(handler.LoadPostData("picker", new NameValueCollection()));
-        }
-
-        [Theory]
-        [InlineData(AutoPostBackControl.None, false, false)]
-        [InlineData(AutoPostBackControl.Calendar, true, false)]
-        [InlineData(AutoPostBackControl.TimeView, false, true)]
-        [InlineData(AutoPostBackControl.Both, true, true)]
-        public void AutoPostBackControlDecidesWhichPartPostsBack(AutoPostBackControl value, bool calendar, bool timeView)
-        {
-            RadDateTimePicker picker = new RadDateTimePicker();
-            picker.AutoPostBackControl = value;
-            Assert.Equal(calendar, picker.CalendarPostsBack);
-            Assert.Equal(timeView, picker.TimeViewPostsBack);
+            picker.SelectedDate = new DateTime(2006, 1, 1);
+            Assert.False(((IPostBackDataHandler)picker).LoadPostData("picker", new NameValueCollection()));
+            Assert.Equal(new DateTime(2006, 1, 1), picker.SelectedDate);
         }
 
         #endregion

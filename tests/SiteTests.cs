@@ -15,7 +15,7 @@ namespace RadControls.Tests
         public void ExamplesStartPageOpens()
         {
             Browser browser = new Browser().Open("003_Telerik/src/Default.aspx");
-            Assert.NotNull(browser.Document.DocumentNode.SelectSingleNode("//form"));
+            Assert.Equal("RadCalendar examples", browser.Document.DocumentNode.SelectSingleNode("//form/h1").InnerText);
         }
     }
 }

@@ -100,7 +100,7 @@ namespace Telerik.WebControls
         /// Makes the editor of a column in the edited row: the grid's own, or the one a
         /// CreateColumnEditor handler gives; its controls go into the cell.
         /// </summary>
-        internal GridColumnEditor CreateEditor(GridEditableColumn column, TableCell cell)
+        internal void CreateEditor(GridEditableColumn column, TableCell cell)
         {
             GridCreateColumnEditorEventArgs args = new GridCreateColumnEditorEventArgs(column, new GridTextColumnEditor());
             if (CreateColumnEditor != null)
@@ -109,7 +109,6 @@ namespace Telerik.WebControls
             }
             args.ColumnEditor.AddControls(cell);
             column.ColumnEditor = args.ColumnEditor;
-            return args.ColumnEditor;
         }
 
         private void DataGrid_EditCommand(object source, DataGridCommandEventArgs e)

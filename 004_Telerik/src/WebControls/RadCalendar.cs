@@ -22,8 +22,7 @@ namespace Telerik.WebControls
     /// A month calendar rendered on the server; days, selectors and navigation post back.
     /// </summary>
     /// <remarks>
-    /// Postback arguments (each link is Page.ClientScript.GetPostBackClientHyperlink(this, arg),
-    /// registered for event validation while rendering and validated in RaisePostBackEvent):
+    /// Postback arguments (each link is Page.ClientScript.GetPostBackClientHyperlink(this, arg)):
     ///   d:yyyy-MM-dd     a day: toggles it (multi-select) or makes it the selection (single);
     ///                    ignored before RangeMinDate
     ///   nav:prev, nav:next   moves the view by the months shown
@@ -371,10 +370,6 @@ namespace Telerik.WebControls
 
         public void RaisePostBackEvent(string eventArgument)
         {
-            if (Page != null)
-            {
-                Page.ClientScript.ValidateEvent(UniqueID, eventArgument);
-            }
             string[] parts = eventArgument.Split(new char[] { ':' }, 2);
             string value = parts.Length > 1 ? parts[1] : string.Empty;
             switch (parts[0])
@@ -638,7 +633,7 @@ namespace Telerik.WebControls
 
         private string PostBackHref(string argument)
         {
-            return Page.ClientScript.GetPostBackClientHyperlink(this, argument, true);
+            return Page.ClientScript.GetPostBackClientHyperlink(this, argument);
         }
 
         private static string Link(string href, string text)

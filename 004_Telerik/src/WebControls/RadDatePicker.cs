@@ -39,7 +39,6 @@ namespace Telerik.WebControls
         private RadCalendar _sharedCalendar;
         private RadDateInput _dateInput;
         private RadCalendar _calendar;
-        private DateTime? _oldDate;
         private bool _dateSet;
         private bool _viewMoved;
 
@@ -243,19 +242,17 @@ namespace Telerik.WebControls
             }
             ((IPostBackDataHandler)_dateInput).LoadPostData(_dateInput.UniqueID, postCollection);
             DateTime? newDate = _dateInput.SelectedDate;
-            DateTime? oldDate = SelectedDate;
-            if (_dateInput.FormatDate(newDate) == _dateInput.FormatDate(oldDate))
+            if (_dateInput.FormatDate(newDate) == _dateInput.FormatDate(SelectedDate))
             {
                 return false;
             }
-            _oldDate = oldDate;
             SelectedDate = newDate;
             return true;
         }
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            OnSelectedDateChanged(new SelectedDateChangedEventArgs(_oldDate, SelectedDate));
+            OnSelectedDateChanged(new SelectedDateChangedEventArgs());
         }
 
         protected virtual void OnSelectedDateChanged(SelectedDateChangedEventArgs e)

@@ -10,7 +10,8 @@ namespace Telerik.WebControls.Base.Calendar.Enumerations
     }
 
     /// <summary>
-    /// Whether a week renders as a row or as a column.
+    /// The order in which the months of a multi-month view fill its grid: row by row or column
+    /// by column.
     /// </summary>
     public enum Orientation
     {
