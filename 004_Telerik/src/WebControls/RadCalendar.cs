@@ -358,12 +358,12 @@ namespace Telerik.WebControls
             set { ViewState["FastNavigationOpen"] = value; }
         }
 
-        private static string FormatDate(DateTime date)
+        internal static string FormatDate(DateTime date)
         {
             return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
-        private static DateTime ParseDate(string text)
+        internal static DateTime ParseDate(string text)
         {
             return DateTime.ParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture);
         }

@@ -89,7 +89,7 @@ namespace Telerik.WebControls
         [Browsable(false)]
         public string ValidationDate
         {
-            get { return SelectedDate.HasValue ? SelectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty; }
+            get { return SelectedDate.HasValue ? RadCalendar.FormatDate(SelectedDate.Value) : string.Empty; }
         }
 
         /// <summary>
@@ -171,10 +171,10 @@ namespace Telerik.WebControls
             if (state != null)
             {
                 string[] dates = state.Split(' ');
-                _calendar.FocusedDate = DateTime.ParseExact(dates[0], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                _calendar.FocusedDate = RadCalendar.ParseDate(dates[0]);
                 if (dates[1].Length > 0)
                 {
-                    _calendar.SelectedDate = DateTime.ParseExact(dates[1], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                    _calendar.SelectedDate = RadCalendar.ParseDate(dates[1]);
                 }
             }
             popup.Controls.Add(_calendar);
@@ -298,8 +298,8 @@ namespace Telerik.WebControls
                 Page.ClientScript.RegisterHiddenField(OpenPopupField, open == null ? string.Empty : open);
                 if (_calendar != null)
                 {
-                    Page.ClientScript.RegisterHiddenField(UniqueID + PopupStateField, _calendar.FocusedDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
-                        + " " + (_calendar.SelectedDates.Count > 0 ? _calendar.SelectedDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty));
+                    Page.ClientScript.RegisterHiddenField(UniqueID + PopupStateField, RadCalendar.FormatDate(_calendar.FocusedDate)
+                        + " " + (_calendar.SelectedDates.Count > 0 ? RadCalendar.FormatDate(_calendar.SelectedDate) : string.Empty));
                 }
                 // Postbacks of a picked day or time go through ASP.NET's __doPostBack.
                 Page.ClientScript.GetPostBackEventReference(this, string.Empty);
