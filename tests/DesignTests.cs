@@ -39,7 +39,14 @@ namespace RadControls.Tests
                 .Single(i => i.Label == "DateFormat");
             ITypeDescriptorContext context = (ITypeDescriptorContext)item;
             UITypeEditor editor = (UITypeEditor)item.PropertyDescriptor.GetEditor(typeof(UITypeEditor));
+            return Edit(editor, context, item.Value, work);
+        }
 
+        /// <summary>
+        /// Runs the editor with the given context as its provider; work runs in the shown dialog.
+        /// </summary>
+        private static object Edit(UITypeEditor editor, ITypeDescriptorContext context, object value, Action<Form> work)
+        {
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -50,7 +57,7 @@ namespace RadControls.Tests
                 work(dialog);
             };
             timer.Start();
-            return editor.EditValue(context, context, item.Value);
+            return editor.EditValue(context, context, value);
         }
 
         [Fact]
@@ -63,11 +70,16 @@ namespace RadControls.Tests
                 List(dialog).Items.Cast<ListViewItem>().Single(i => i.Text == "D").Selected = true;
                 dialog.AcceptButton.PerformClick();
             }));
-            Assert.Equal("d", EditInGrid(input, delegate(Form dialog)
+            Action<Form> cancel = delegate(Form dialog)
             {
                 Box(dialog).Text = "yyyy";
                 dialog.CancelButton.PerformClick();
-            }));
+            };
+            Assert.Equal("d", EditInGrid(input, cancel));
+            // With several controls selected, the designer's instance is their array.
+            PropertyGrid several = new PropertyGrid();
+            several.SelectedObject = new object[] { input, new RadDateInput() };
+            Assert.Equal("d", Edit(new DateFormatEditor(), (ITypeDescriptorContext)several.SelectedGridItem, "d", cancel));
         }
 
         [Fact]

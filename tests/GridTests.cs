@@ -40,6 +40,10 @@ namespace RadControls.Tests
             browser.PostBack(Row2 + "ctl01", "", PickerInput(browser), new DateTime(2007, 3, 3).ToShortDateString());
             Assert.Equal(new[] { shown[0], new DateTime(2006, 2, 14).ToString(), shown[2] }, Dates(browser));
             Assert.Null(browser.Document.DocumentNode.SelectSingleNode("//input[@type='text']"));
+
+            browser.PostBack(Row2 + "ctl00", "");
+            browser.PostBack(Row2 + "ctl00", "", PickerInput(browser), "");
+            Assert.Equal(new[] { shown[0], "", shown[2] }, Dates(browser));
         }
     }
 }

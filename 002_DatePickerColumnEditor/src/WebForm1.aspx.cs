@@ -114,9 +114,9 @@ namespace DatePickerColumnEditor{
 		{
 			Telerik.WebControls.GridBoundColumn _column = (Telerik.WebControls.GridBoundColumn)e.Item.OwnerTableView.GetColumn("Date");
 			RadDatePickerEditor _editor = (RadDatePickerEditor)((Telerik.WebControls.GridEditableColumn)_column).ColumnEditor;
-			// Parse reads the editor's Text, which comes from the picker's SelectedDate. It throws
-			// if no date was selected or if the string does not parse in the current culture.
-			DateTime _modifiedDate = DateTime.Parse(_editor.Text);
+			// Parse reads the editor's Text, which comes from the picker's SelectedDate. The Text is
+			// empty when the date was cleared, and the row then holds no date.
+			object _modifiedDate = _editor.Text.Length == 0 ? (object)DBNull.Value : DateTime.Parse(_editor.Text);
 			// DataSetIndex is the row's position in the source, so the row maps back to the
 			// matching slot in Dates.
 			Dates[e.Item.DataSetIndex] = _modifiedDate;

@@ -22,7 +22,7 @@ namespace Telerik.RadCalendarUtils
             System.Xml.Schema.XmlSchemaCollection schemaCollection = new System.Xml.Schema.XmlSchemaCollection();
             schemaCollection.Add("", xsdDoc);
 
-            System.Xml.XmlTextReader xmlDocReader = new System.Xml.XmlTextReader(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlDoc.OuterXml)));
+            System.Xml.XmlTextReader xmlDocReader = new System.Xml.XmlTextReader(new StringReader(xmlDoc.OuterXml));
             // Resolvers are disabled so validation does not fetch external resources referenced by
             // the document.
             xmlDocReader.XmlResolver = null;

@@ -37,8 +37,8 @@ namespace Telerik.WebControls.Design
                 }
             }
 
-            // On cancel the control's current format is kept.
-            return radDateInput.DateFormat;
+            // On cancel the control's current format is kept; without a control, null.
+            return radDateInput == null ? null : radDateInput.DateFormat;
         }
 
         /// <summary>
@@ -54,8 +54,9 @@ namespace Telerik.WebControls.Design
         {
             if (context != null && provider != null)
             {
-                // If the edited instance is not a RadDateInput, null is passed on to the dialog.
-                return EditDateFormat(context.Instance as RadDateInput);
+                // If the edited instance is not a RadDateInput, null is passed on to the dialog,
+                // and a cancel there leaves the value unchanged.
+                return EditDateFormat(context.Instance as RadDateInput) ?? value;
             }
 
             // Without a designer context or provider the value is returned unchanged.
