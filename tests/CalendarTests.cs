@@ -11,8 +11,8 @@ namespace RadControls.Tests
     /// </summary>
     public class CalendarTests
     {
-        private const string CS = "005_Telerik/src/ExamplesCSharp/RadCalendar/";
-        private const string VB = "003_Telerik/src/ExamplesVBNET/RadCalendar/";
+        private const string CS = "Telerik/ExamplesCSharp/RadCalendar/";
+        private const string VB = "Telerik/ExamplesVBNET/RadCalendar/";
         private const string Cal = "RadCalendar1";
         private static readonly DateTime Today = DateTime.Today;
 
@@ -74,8 +74,8 @@ namespace RadControls.Tests
         }
 
         [Theory]
-        [InlineData("005_Telerik/src/CalendarExamplesCSharp/Calendar/Examples/Functionality/MainAreaCustomization/DefaultCS.aspx")]
-        [InlineData("003_Telerik/src/CalendarExamplesVBNET/Calendar/Examples/Functionality/MainAreaCustomization/Default.aspx")]
+        [InlineData("Telerik/CalendarExamplesCSharp/Calendar/Examples/Functionality/MainAreaCustomization/DefaultCS.aspx")]
+        [InlineData("Telerik/CalendarExamplesVBNET/Calendar/Examples/Functionality/MainAreaCustomization/Default.aspx")]
         public void MainAreaCheckBoxesSwitchSelectorsHeadersAndLayout(string page)
         {
             Browser browser = new Browser().Open(page).PostBack("chkEnableViewSelector", "", "chkEnableViewSelector", "on").PostBack(Cal, "view");
@@ -202,8 +202,8 @@ namespace RadControls.Tests
         }
 
         [Theory]
-        [InlineData("005_Telerik/src/CalendarExamplesCS/Design/CustomHeaderAndFooter/Default.aspx")]
-        [InlineData("003_Telerik/src/CalendarExamplesVB/Design/CustomHeaderAndFooter/Default.aspx")]
+        [InlineData("Telerik/CalendarExamplesCS/Design/CustomHeaderAndFooter/Default.aspx")]
+        [InlineData("Telerik/CalendarExamplesVB/Design/CustomHeaderAndFooter/Default.aspx")]
         public void SeasonImagesFollowTheShownMonth(string page)
         {
             string[] seasons = { "winter", "winter", "spring", "spring", "spring", "summer", "summer", "summer", "fall", "fall", "fall", "winter" };
@@ -228,7 +228,7 @@ namespace RadControls.Tests
         [Fact]
         public void ClientCalendarFiresTheServerEvent()
         {
-            Browser browser = new Browser().Open("006_ClientCalendarFiresServerEvent/src/Default.aspx");
+            Browser browser = new Browser().Open("ClientCalendarFiresServerEvent/Default.aspx");
             string next = HtmlEntity.DeEntitize(browser.Document.DocumentNode.SelectNodes("//td[contains(@class,'rcOtherMonth')]/a").Last().GetAttributeValue("href", "")).Split('\'')[3];
             DateTime day = DateTime.ParseExact(next, "'d:'yyyy-MM-dd", CultureInfo.InvariantCulture);
             browser.PostBack("Calendar1$RadCalendar1", next);
@@ -241,9 +241,9 @@ namespace RadControls.Tests
         public void PagesThatAddNothingShowTheirCalendar()
         {
             foreach (string page in new[] {
-                "005_Telerik/src/CalendarExamplesCS/Design/Styles/Default.aspx", "003_Telerik/src/CalendarExamplesVB/Design/Styles/Default.aspx",
-                "005_Telerik/src/CalendarExamplesCSharp/Calendar/Examples/Functionality/SpecialDays/DefaultCS.aspx",
-                "003_Telerik/src/CalendarExamplesVBNET/Calendar/Examples/Functionality/SpecialDays/Default.aspx",
+                "Telerik/CalendarExamplesCS/Design/Styles/Default.aspx", "Telerik/CalendarExamplesVB/Design/Styles/Default.aspx",
+                "Telerik/CalendarExamplesCSharp/Calendar/Examples/Functionality/SpecialDays/DefaultCS.aspx",
+                "Telerik/CalendarExamplesVBNET/Calendar/Examples/Functionality/SpecialDays/Default.aspx",
                 CS + "Functionality/Today/DefaultCS.aspx", VB + "Functionality/Today/Default.aspx",
                 CS + "Overview/DefaultCS.aspx", VB + "Overview/Default.aspx",
                 CS + "Programming/ClientSideEvents/DefaultCS.aspx", VB + "Programming/ClientSideEvents/Default.aspx" })

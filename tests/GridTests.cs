@@ -7,7 +7,7 @@ namespace RadControls.Tests
 {
     public class GridTests
     {
-        private const string Page = "002_DatePickerColumnEditor/src/WebForm1.aspx";
+        private const string Page = "DatePickerColumnEditor/WebForm1.aspx";
         private const string Row2 = "RadGrid1$ctl00$ctl02$";
 
         private static string[] Dates(Browser browser)

@@ -17,8 +17,8 @@ namespace RadControls.Tests
     /// </summary>
     public class PickerTests
     {
-        private const string CS = "005_Telerik/src/ExamplesCSharp/RadCalendar/";
-        private const string VB = "003_Telerik/src/ExamplesVBNET/RadCalendar/";
+        private const string CS = "Telerik/ExamplesCSharp/RadCalendar/";
+        private const string VB = "Telerik/ExamplesVBNET/RadCalendar/";
 
         /// <summary>
         /// The date as the input with the given client ID writes it (its DateFormat is in the
@@ -46,8 +46,8 @@ namespace RadControls.Tests
         #region Pages
 
         [Theory]
-        [InlineData("005_Telerik/src/CalendarExamplesCSharp/Calendar/Examples/Design/Sunny/Default.aspx")]
-        [InlineData("003_Telerik/src/CalendarExamplesVBNET/Calendar/Examples/Design/Sunny/Default.aspx")]
+        [InlineData("Telerik/CalendarExamplesCSharp/Calendar/Examples/Design/Sunny/Default.aspx")]
+        [InlineData("Telerik/CalendarExamplesVBNET/Calendar/Examples/Design/Sunny/Default.aspx")]
         public void SunnyPickersThreeAndFourShareTheCalendarMadeInCode(string url)
         {
             Browser browser = new Browser().Open(url);

@@ -14,7 +14,7 @@ namespace RadControls.Tests
         [Fact]
         public void ExamplesStartPageOpens()
         {
-            Browser browser = new Browser().Open("003_Telerik/src/Default.aspx");
+            Browser browser = new Browser().Open("Default.aspx");
             Assert.Equal("RadCalendar examples", browser.Document.DocumentNode.SelectSingleNode("//form/h1").InnerText);
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for the maker's separate grid product, which no package registry serves. It holds only
-// the members that 002_DatePickerColumnEditor calls; see the README.
+// the members that DatePickerColumnEditor calls; see the README.
 using System;
 using System.Collections;
 using System.Web;
