@@ -112,14 +112,14 @@ namespace DatePickerColumnEditor{
    
 		private void RadGrid1_UpdateCommand(object source, Telerik.WebControls.GridCommandEventArgs e)
 		{
-			Telerik.WebControls.GridBoundColumn _column = (Telerik.WebControls.GridBoundColumn)e.Item.OwnerTableView.GetColumn("Date");
-			RadDatePickerEditor _editor = (RadDatePickerEditor)((Telerik.WebControls.GridEditableColumn)_column).ColumnEditor;
+			Telerik.WebControls.GridBoundColumn column = (Telerik.WebControls.GridBoundColumn)e.Item.OwnerTableView.GetColumn("Date");
+			RadDatePickerEditor editor = (RadDatePickerEditor)column.ColumnEditor;
 			// Parse reads the editor's Text, which comes from the picker's SelectedDate. The Text is
 			// empty when the date was cleared, and the row then holds no date.
-			object _modifiedDate = _editor.Text.Length == 0 ? (object)DBNull.Value : DateTime.Parse(_editor.Text);
+			object modifiedDate = editor.Text.Length == 0 ? (object)DBNull.Value : DateTime.Parse(editor.Text);
 			// DataSetIndex is the row's position in the source, so the row maps back to the
 			// matching slot in Dates.
-			Dates[e.Item.DataSetIndex] = _modifiedDate;
+			Dates[e.Item.DataSetIndex] = modifiedDate;
 		}
 	}
 }

@@ -11,7 +11,7 @@ using Xunit;
 namespace RadControls.Tests
 {
     /// <summary>
-    /// Job 27 and the date format dialog; WinForms windows, so the tests run under xvfb-run.
+    /// The date format editor and its dialog; WinForms windows, so the tests run under xvfb-run.
     /// </summary>
     public class DesignTests
     {

@@ -143,7 +143,7 @@ namespace Telerik.WebControls
 
         private static string RenderArrayList(ArrayList al)
         {
-            return String.Join(", ", (string[]) al.ToArray(Type.GetType("System.String")));
+            return String.Join(", ", (string[]) al.ToArray(typeof(string)));
         }
     }
     #endregion

@@ -13,7 +13,7 @@ namespace Telerik.WebControls.Design
     internal class CalendarControlEditor : UITypeEditor
     {
         #region Private members
-        private System.Windows.Forms.ListBox dateTimePicker;
+        private System.Windows.Forms.ListBox calendarList;
         private IWindowsFormsEditorService editorService = null;
         #endregion
 
@@ -36,24 +36,24 @@ namespace Telerik.WebControls.Design
 
                 if (editorService != null)
                 {
-                    dateTimePicker = new ListBox();
-                    dateTimePicker.BorderStyle = BorderStyle.None;
-                    dateTimePicker.SelectedIndexChanged +=
-                        new EventHandler(dateTimePicker_ValueChanged);
+                    calendarList = new ListBox();
+                    calendarList.BorderStyle = BorderStyle.None;
+                    calendarList.SelectedIndexChanged +=
+                        new EventHandler(calendarList_SelectedIndexChanged);
 
                     // Only direct children of the naming container are listed, with type names
                     // containing "RadCalendar".
                     foreach (System.Web.UI.Control control in ((System.Web.UI.Control)context.Instance).NamingContainer.Controls)
                         if (control.GetType().FullName.IndexOf("RadCalendar") >= 0)
-                            dateTimePicker.Items.Add(control.ID);
+                            calendarList.Items.Add(control.ID);
 
                     // Blocks until the drop-down closes; picking an item closes it through the
                     // change handler.
-                    editorService.DropDownControl(dateTimePicker);
+                    editorService.DropDownControl(calendarList);
 
                     // With nothing picked, the original value is kept.
-                    if (dateTimePicker.SelectedIndex != -1)
-                        return dateTimePicker.SelectedItem;
+                    if (calendarList.SelectedIndex != -1)
+                        return calendarList.SelectedItem;
                 }
             }
             return value;
@@ -67,8 +67,8 @@ namespace Telerik.WebControls.Design
         }
         #endregion
 
-        #region dateTimePicker_ValueChanged(object, EventArgs)
-        private void dateTimePicker_ValueChanged(object sender, EventArgs e)
+        #region calendarList_SelectedIndexChanged(object, EventArgs)
+        private void calendarList_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (editorService != null)
             {

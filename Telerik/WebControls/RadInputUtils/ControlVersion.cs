@@ -12,8 +12,7 @@ namespace Telerik.WebControls.RadInputUtils
 
         public ControlVersion()
         {
-            System.Reflection.Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
-            _v = assem.GetName().Version;
+            _v = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
         }
 
         #region Properties
@@ -71,8 +70,7 @@ namespace Telerik.WebControls.RadInputUtils
         {
             // Placeholders match case-insensitively, so "$M" works like "$m"; formatProvider is
             // not used.
-            Regex reg = new Regex(@"(\$[mnbr])", RegexOptions.IgnoreCase);
-            return reg.Replace(format, new MatchEvaluator(this.ReplaceVariables));
+            return new Regex(@"(\$[mnbr])", RegexOptions.IgnoreCase).Replace(format, new MatchEvaluator(this.ReplaceVariables));
         }
         #endregion
 

@@ -425,16 +425,14 @@ namespace Telerik.WebControls.RadInputUtils
 
         internal static bool IsScriptRegistered(string key)
         {
-            Hashtable scriptResources = ScriptResources;
-            return scriptResources.Contains(key);
+            return ScriptResources.Contains(key);
         }
 
         internal static void RegisterScript(string key)
         {
-            Hashtable scriptResources = ScriptResources;
             // Hashtable.Add throws on a duplicate key, so callers must check IsScriptRegistered
             // first.
-            scriptResources.Add(key, true);
+            ScriptResources.Add(key, true);
         }
 
         internal static void WriteRegisteredText(HtmlTextWriter htmlWriter, string key, string script)

@@ -34,10 +34,9 @@ namespace Telerik.CalendarExamplesCS.Design.CustomHeaderAndFooter
 		/// </summary>
 		private void ProcessImages(CalendarView inputView)
 		{
-			MonthView calendarViewCS = (MonthView) inputView;
-			int monthHome = calendarViewCS.MonthStartDate.Month;
+			MonthView view = (MonthView) inputView;
 
-			switch (monthHome)
+			switch (view.MonthStartDate.Month)
 			{
 				case 1 :
 				case 2 :
@@ -80,7 +79,7 @@ namespace Telerik.CalendarExamplesCS.Design.CustomHeaderAndFooter
 		/// Runs when the calendar moves to another view, so the images follow the newly shown
 		/// month.
 		/// </summary>
-		private void calendarCheckIn_DefaultViewChanged(object sender, Telerik.WebControls.Base.Calendar.Events.DefaultViewChangedEventArgs e)
+		private void RadCalendar1_DefaultViewChanged(object sender, Telerik.WebControls.Base.Calendar.Events.DefaultViewChangedEventArgs e)
 		{
 			ProcessImages(e.NewView);
 		}
@@ -113,7 +112,7 @@ namespace Telerik.CalendarExamplesCS.Design.CustomHeaderAndFooter
 		/// </summary>
 		private void InitializeComponent()
 		{    
-			this.RadCalendar1.DefaultViewChanged += new Telerik.WebControls.Base.Calendar.Events.DefaultViewChangedEventHandler(this.calendarCheckIn_DefaultViewChanged);
+			this.RadCalendar1.DefaultViewChanged += new Telerik.WebControls.Base.Calendar.Events.DefaultViewChangedEventHandler(this.RadCalendar1_DefaultViewChanged);
 			this.Load += new System.EventHandler(this.Page_Load);
 
 		}

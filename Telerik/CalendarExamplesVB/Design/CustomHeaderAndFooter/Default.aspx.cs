@@ -33,7 +33,7 @@ namespace Telerik.CalendarExamplesVB.Design.CustomHeaderAndFooter
 		/// Runs when the user navigates to another month, so the images follow the new view rather
 		/// than the one seen at load.
 		/// </summary>
-		private void calendarCheckIn_DefaultViewChanged(object sender, DefaultViewChangedEventArgs e)
+		private void RadCalendar1_DefaultViewChanged(object sender, DefaultViewChangedEventArgs e)
 		{
 			ProcessImages(e.NewView);
 		}
@@ -112,12 +112,12 @@ namespace Telerik.CalendarExamplesVB.Design.CustomHeaderAndFooter
 			{
 				if (_RadCalendar1 != null)
 				{
-					_RadCalendar1.DefaultViewChanged -= new DefaultViewChangedEventHandler(this.calendarCheckIn_DefaultViewChanged);
+					_RadCalendar1.DefaultViewChanged -= new DefaultViewChangedEventHandler(this.RadCalendar1_DefaultViewChanged);
 				}
 				_RadCalendar1 = value;
 				if (_RadCalendar1 != null)
 				{
-					_RadCalendar1.DefaultViewChanged += new DefaultViewChangedEventHandler(this.calendarCheckIn_DefaultViewChanged);
+					_RadCalendar1.DefaultViewChanged += new DefaultViewChangedEventHandler(this.RadCalendar1_DefaultViewChanged);
 				}
 			}
 		}

@@ -86,10 +86,9 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.DataBinding
 
         private void DataGrid1_UpdateCommand(object source, DataGridCommandEventArgs e) {
             Telerik.WebControls.RadDatePicker rdp=(Telerik.WebControls.RadDatePicker)e.Item.FindControl("picker1");
-            object newDate=rdp.DbSelectedDate;
             // DataSetIndex, not ItemIndex, locates the row in the table. The value is written into
             // the session table, so it persists for later requests.
-            this.DataSource.Rows[e.Item.DataSetIndex]["Dates"]=newDate;
+            this.DataSource.Rows[e.Item.DataSetIndex]["Dates"]=rdp.DbSelectedDate;
             DataGrid1.EditItemIndex = -1;
             RebindGrid();
         }

@@ -27,20 +27,20 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.Globalization
 			if (!Page.IsPostBack)
 			{ 
 				// SortedList orders the cultures by English name; a name that two cultures share keeps the last.
-				SortedList sl=new SortedList();
+				SortedList cultures=new SortedList();
 
 				for (int i=0;i<CultureInfo.GetCultures(CultureTypes.SpecificCultures).Length;i++)
 				{
-					CultureInfo ci=CultureInfo.GetCultures(CultureTypes.SpecificCultures)[i];
-					sl[ci.EnglishName]=ci.Name;
+					CultureInfo culture=CultureInfo.GetCultures(CultureTypes.SpecificCultures)[i];
+					cultures[culture.EnglishName]=culture.Name;
 				}
 			
 			
-				foreach (string s in sl.Keys)
+				foreach (string name in cultures.Keys)
 				{
 					// Each item shows the English name, and its value is the culture name, for
 					// example "en-US".
-					CulturesList.Items.Add(new ListItem(s,sl[s].ToString()));
+					CulturesList.Items.Add(new ListItem(name,cultures[name].ToString()));
 				}
 
 				RadCalendar1.CultureInfo=CultureInfo.CurrentCulture;

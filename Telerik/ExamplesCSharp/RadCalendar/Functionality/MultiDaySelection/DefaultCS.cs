@@ -37,24 +37,24 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.MultiDaySelection
 		protected void RadioButtonList1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Item values must be "true" or "false"; anything else makes bool.Parse throw.
-			bool value = bool.Parse(RadioButtonList1.Items[RadioButtonList1.SelectedIndex].Value);
+			bool multiSelect = bool.Parse(RadioButtonList1.Items[RadioButtonList1.SelectedIndex].Value);
 
-			if(!value)
+			if(!multiSelect)
 			{
 				// When multi-select is turned off, only the last date in SelectedDates is kept,
 				// and it also becomes the focused date.
 				if(RadCalendar1.SelectedDates.Count > 1)
 				{
-					DateTime temp = RadCalendar1.SelectedDates[RadCalendar1.SelectedDates.Count - 1].Date;
+					DateTime selectedDate = RadCalendar1.SelectedDates[RadCalendar1.SelectedDates.Count - 1].Date;
 					RadCalendar1.SelectedDates.Clear();
 					
-					RadCalendar1.SelectedDate = temp;
-					RadCalendar1.FocusedDate = temp;
+					RadCalendar1.SelectedDate = selectedDate;
+					RadCalendar1.FocusedDate = selectedDate;
 				}
 			}
 
 			// Set after trimming so the calendar never holds several dates in single-select mode.
-			RadCalendar1.EnableMultiSelect = value;
+			RadCalendar1.EnableMultiSelect = multiSelect;
 		}
 	}
 }

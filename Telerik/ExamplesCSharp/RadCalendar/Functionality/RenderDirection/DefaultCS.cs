@@ -17,8 +17,7 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.RenderDirection
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// Runs on every request, so the current dropdown choice is applied before rendering.
-			string selectedValue = string.Empty;
-			selectedValue = RenderDirection.Items[RenderDirection.SelectedIndex].Value;
+			string selectedValue = RenderDirection.Items[RenderDirection.SelectedIndex].Value;
 			// "1" means 7 columns by 6 rows, rendered in rows; "2" means the transposed grid,
 			// rendered in columns. Any other value keeps the markup settings.
 			if (selectedValue == "1")

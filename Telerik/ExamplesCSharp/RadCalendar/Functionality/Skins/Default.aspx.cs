@@ -22,13 +22,13 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Functionality.Skins
             if (!Page.IsPostBack)
             {
                 string skinsPath = Server.MapPath(RadCalendar1.SkinsPath);
-                DirectoryInfo di = new DirectoryInfo(skinsPath);
+                DirectoryInfo skinsDirectory = new DirectoryInfo(skinsPath);
 
-                ArrayList ar = new ArrayList();
-                foreach (DirectoryInfo dii in di.GetDirectories())
-                    ar.Add(dii);
+                ArrayList skinsList = new ArrayList();
+                foreach (DirectoryInfo skinDirectory in skinsDirectory.GetDirectories())
+                    skinsList.Add(skinDirectory);
 
-                RadioButtonList1.DataSource = ar;
+                RadioButtonList1.DataSource = skinsList;
                 RadioButtonList1.DataBind();
 
                 ListItem currentSkinItem = RadioButtonList1.Items.FindByValue(RadCalendar1.Skin);

@@ -32,27 +32,27 @@ namespace Telerik.ExamplesVBNET.RadCalendar.DateTimePicker.AutoPostBackControlPr
 			// Cleared so the label only shows a message after a date change reports the new
 			// setting.
 			this.Label1.Text = string.Empty;
-			string SelectedValue = this.DropDownList.SelectedItem.Value;
+			string selectedValue = this.DropDownList.SelectedItem.Value;
 
-			if (string.CompareOrdinal(SelectedValue, "Calendar") == 0)
+			if (string.CompareOrdinal(selectedValue, "Calendar") == 0)
 			{
 				this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.Calendar;
 			}
 			else
 			{
-				if (string.CompareOrdinal(SelectedValue, "TimeView") == 0)
+				if (string.CompareOrdinal(selectedValue, "TimeView") == 0)
 				{
 					this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.TimeView;
 				}
 				else
 				{
-					if (string.CompareOrdinal(SelectedValue, "None") == 0)
+					if (string.CompareOrdinal(selectedValue, "None") == 0)
 					{
 						this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.None;
 					}
 					else
 					{
-						if (string.CompareOrdinal(SelectedValue, "Both") == 0)
+						if (string.CompareOrdinal(selectedValue, "Both") == 0)
 						{
 							this.RadDateTimePicker1.AutoPostBackControl = Telerik.WebControls.Base.Calendar.Enumerations.AutoPostBackControl.Both;
 						}

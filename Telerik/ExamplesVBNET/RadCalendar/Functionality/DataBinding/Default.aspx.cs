@@ -117,14 +117,12 @@ namespace Telerik.ExamplesVBNET.RadCalendar.Functionality.DataBinding
 
 		private void DataGrid1_UpdateCommand(object source, DataGridCommandEventArgs e)
 		{
-			object selectedDate;
 			Telerik.WebControls.RadDatePicker raddatePicker = (Telerik.WebControls.RadDatePicker)e.Item.FindControl("picker1");
 			// DbSelectedDate is an object, so an empty picker can be written back as an empty
 			// cell.
-			selectedDate = raddatePicker.DbSelectedDate;
 			// DataSetIndex gives the row in the source table, not the position on the current
 			// page.
-			this.DataSource.Rows[e.Item.DataSetIndex]["Dates"] = selectedDate;
+			this.DataSource.Rows[e.Item.DataSetIndex]["Dates"] = raddatePicker.DbSelectedDate;
 			this.DataGrid1.EditItemIndex = -1;
 			this.RebindGrid();
 		}

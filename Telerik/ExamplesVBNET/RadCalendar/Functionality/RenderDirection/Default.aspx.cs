@@ -42,8 +42,7 @@ namespace Telerik.ExamplesVBNET.RadCalendar.Functionality.RenderDirection
 		/// </summary>
 		private void  Page_Load(System.Object sender, System.EventArgs e)
 		{
-            string actualDirection = String.Empty;
-            actualDirection = this.RenderDirection.Items[this.RenderDirection.SelectedIndex].Value;
+            string actualDirection = this.RenderDirection.Items[this.RenderDirection.SelectedIndex].Value;
             if (actualDirection == "1")
             {
                 // The layout and orientation are changed as a pair so months flow in the direction

@@ -54,9 +54,9 @@ namespace Telerik.ExamplesVBNET.RadCalendar.Functionality.Skins
 
 				DirectoryInfo directoryInfo = new DirectoryInfo(directoryPath);
 				System.Collections.ArrayList skinsList = new System.Collections.ArrayList();
-				foreach (DirectoryInfo tempDir in directoryInfo.GetDirectories())
+				foreach (DirectoryInfo skinDirectory in directoryInfo.GetDirectories())
 				{
-					skinsList.Add(tempDir);
+					skinsList.Add(skinDirectory);
 				}
 				RadioButtonList1.DataSource = skinsList;
 				RadioButtonList1.DataBind();

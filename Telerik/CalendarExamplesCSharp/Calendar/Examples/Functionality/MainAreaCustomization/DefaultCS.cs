@@ -72,8 +72,8 @@ namespace Telerik.CalendarExamplesCSharp.Calendar.Examples.Functionality.MainAre
 			for (int i = 0; i < ddlMonthLayout.Items.Count; i++)
 			{
 				// Every item value must be a MonthLayout name, or Enum.Parse throws.
-				MonthLayout month = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[i].Value);
-				if (month == RadCalendar1.MonthLayout)
+				MonthLayout layout = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[i].Value);
+				if (layout == RadCalendar1.MonthLayout)
 					index = i;
 			}
 
@@ -124,8 +124,7 @@ namespace Telerik.CalendarExamplesCSharp.Calendar.Examples.Functionality.MainAre
 		private void ddlMonthLayout_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// The item value must parse as a MonthLayout name.
-			MonthLayout month = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[ddlMonthLayout.SelectedIndex].Value);
-			RadCalendar1.MonthLayout = month;
+			RadCalendar1.MonthLayout = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[ddlMonthLayout.SelectedIndex].Value);
 		}
 	}
 }

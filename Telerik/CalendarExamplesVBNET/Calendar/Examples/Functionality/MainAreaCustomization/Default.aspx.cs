@@ -247,8 +247,8 @@ namespace Telerik.CalendarExamplesVBNET.Calendar.Examples.Functionality.MainArea
             {
                 // Each item value must name a MonthLayout member; Enum.Parse throws on any other
                 // text.
-                MonthLayout ml = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[i].Value);
-                if (ml == this.RadCalendar1.MonthLayout)
+                MonthLayout layout = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[i].Value);
+                if (layout == this.RadCalendar1.MonthLayout)
                 {
                     // The loop runs to the end, so with duplicate values the last matching item
                     // wins.
@@ -308,8 +308,7 @@ namespace Telerik.CalendarExamplesVBNET.Calendar.Examples.Functionality.MainArea
         private void ddlMonthLayout_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The selected value must name a MonthLayout member or Enum.Parse throws.
-            MonthLayout ml = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[ddlMonthLayout.SelectedIndex].Value);
-            this.RadCalendar1.MonthLayout = ml;
+            this.RadCalendar1.MonthLayout = (MonthLayout)Enum.Parse(typeof(MonthLayout), ddlMonthLayout.Items[ddlMonthLayout.SelectedIndex].Value);
         }
         #endregion
     }
